@@ -1,7 +1,7 @@
 using System;
 using Resource.Properties;
 
-// Reads a few settings through the typed properties of the Resource library.
+// Reads a few settings, a logo and an icon through the typed properties of the Resource library.
 class Program
 {
     static void Main()
@@ -9,5 +9,7 @@ class Program
         Console.WriteLine("Servers: " + Resources.ServerNames + " at " + Resources.ServerIPs);
         Console.WriteLine("Trade port: " + Resources.Port_Trade);
         Console.WriteLine("Timeout: " + Resources.Timeout);
+        Console.WriteLine("logo48x48: " + Resources.logo48x48.Size);
+        Console.WriteLine("icon32: " + Resources.icon32.Size);
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -55,5 +56,34 @@ public class ResourcesTests
         Assert.True(int.Parse(Resources.Timeout) > 0);
         Assert.Equal(Resources.ServerIPs.Split(',').Length, Resources.ServerNames.Split(',').Length);
         Assert.Equal(Resources.DiscretionaryOrderNames.Split(',').Length, Resources.DiscretionaryOrderTypes.Split(',').Length);
+    }
+
+    [Fact]
+    public void EveryBitmapIsThereAndEachLogoHasTheSizeInItsName()
+    {
+        var bitmaps = Properties(typeof(Bitmap));
+        Assert.Equal(16, bitmaps.Length);
+        foreach (var p in bitmaps)
+        {
+            var image = (Bitmap)p.GetValue(null);
+            Assert.NotNull(image);
+            if (p.Name.StartsWith("logo"))
+            {
+                var n = int.Parse(p.Name.Substring(4, p.Name.IndexOf('x') - 4));
+                Assert.Equal(new Size(n, n), image.Size);
+            }
+        }
+    }
+
+    [Fact]
+    public void EachIconHasTheSizeInItsName()
+    {
+        var icons = Properties(typeof(Icon));
+        Assert.Equal(4, icons.Length);
+        foreach (var p in icons)
+        {
+            var n = int.Parse(p.Name.Substring(4));
+            Assert.Equal(new Size(n, n), ((Icon)p.GetValue(null)).Size);
+        }
     }
 }
